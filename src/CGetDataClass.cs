@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Net;
@@ -36,7 +37,7 @@ namespace KeyWord
 
                 // {"result":[["keyword","count"],...]}: the count is the number of listings.
                 Dictionary<string, object> data = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(json);
-                foreach (object[] suggestion in (object[])data["result"])
+                foreach (IList suggestion in (IList)data["result"])
                 {
                     BaseClass.KeyWordTable[suggestion[1].ToString()] = suggestion[0].ToString();
                 }

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 using System.Web.Script.Serialization;
 
 namespace Stubs
@@ -53,11 +52,11 @@ namespace Stubs
                 if (context.Request.Url.AbsolutePath == "/login")
                 {
                     string form = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                    answer = Login(HttpUtility.ParseQueryString(form)["name"], dataDir);
+                    answer = Login(Field(form, "name"), dataDir);
                 }
                 else if (context.Request.Url.AbsolutePath == "/suggest")
                 {
-                    answer = Suggest(HttpUtility.ParseQueryString(context.Request.Url.Query)["q"] ?? "", dataDir);
+                    answer = Suggest(Field(context.Request.Url.Query.TrimStart('?'), "q") ?? "", dataDir);
                 }
 
                 if (answer == null) context.Response.StatusCode = 404;
@@ -66,6 +65,17 @@ namespace Stubs
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
             }
+        }
+
+        // The value of one name=value pair of a form body or query string.
+        private static string Field(string pairs, string name)
+        {
+            foreach (string pair in pairs.Split('&'))
+            {
+                string[] parts = pair.Split(new char[] { '=' }, 2);
+                if (parts.Length == 2 && parts[0] == name) return Uri.UnescapeDataString(parts[1].Replace('+', ' '));
+            }
+            return null;
         }
 
         // Every user is refused, whatever the name and password: level 0 and a tip that says so.

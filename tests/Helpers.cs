@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.Configuration;
 using System.IO;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using Timer = System.Windows.Forms.Timer;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +19,42 @@ namespace KeyWord.Tests
         public static readonly string StubsDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs");
 
         private static bool serving;
+
+        // Mono's Windows Forms keeps to the thread that first used it, so every test runs on one.
+        private static readonly BlockingCollection<Action> uiWork = new BlockingCollection<Action>();
+
+        static Helpers()
+        {
+            // Each run starts from the empty database that ships with the program.
+            File.Copy(Path.Combine(StubsDir, "..", "src", "KeyWords.xml"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "KeyWords.xml"), true);
+            Thread ui = new Thread(() =>
+            {
+                foreach (Action work in uiWork.GetConsumingEnumerable()) work();
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+        }
+
+        public static void OnUiThread(Action test)
+        {
+            Exception error = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            uiWork.Add(() =>
+            {
+                try
+                {
+                    test();
+                }
+                catch (Exception ex)
+                {
+                    error = ex is TargetInvocationException ? ex.InnerException : ex;
+                }
+                done.Set();
+            });
+            done.Wait();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
 
         // The stand-in server of stubs/, at the address that App.config names.
         public static void StartStandIns()
