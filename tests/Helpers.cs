@@ -52,7 +52,7 @@ namespace KeyWord.Tests
                 }
                 done.Set();
             });
-            done.Wait();
+            if (!done.Wait(TimeSpan.FromMinutes(1))) throw new TimeoutException("The test's forms did not answer.");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
@@ -82,6 +82,19 @@ namespace KeyWord.Tests
             MainForm form = new MainForm();
             Call(form, "InnitLimit");
             return form;
+        }
+
+        // Fills the list with rows of "keyword,competition[,auto name]".
+        public static ListView ListOf(MainForm form, params string[] rows)
+        {
+            ListView list = Get<ListView>(form, "listKeyWord");
+            IntPtr handle = list.Handle;
+            Call(form, "InitListView");
+            foreach (string row in rows)
+            {
+                list.Items.Add(new ListViewItem(((list.Items.Count + 1) + "," + row).Split(',')));
+            }
+            return list;
         }
 
         // Runs answer on the first open form of type T while a modal dialog waits.

@@ -23,19 +23,6 @@ namespace KeyWord.Tests
             Application.DoEvents();
         }
 
-        // Rows of "keyword,competition".
-        private static ListView ListOf(MainForm form, params string[] rows)
-        {
-            ListView list = Get<ListView>(form, "listKeyWord");
-            IntPtr handle = list.Handle;
-            Call(form, "InitListView");
-            foreach (string row in rows)
-            {
-                list.Items.Add(new ListViewItem(((list.Items.Count + 1) + "," + row).Split(',')));
-            }
-            return list;
-        }
-
         [Fact]
         public void QueryListsAndStoresTheSuggestionsWithAutoNames()
         {
