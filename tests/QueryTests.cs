@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -10,9 +11,12 @@ namespace KeyWord.Tests
 {
     public class QueryTests
     {
-        private static int Stored(string word)
+        // Rows of the database file beside the program whose keyword contains the text.
+        private static int Stored(string text)
         {
-            return SqlHelper.getdataset("select top 100000 * from KeyWords where keyWord like '%" + word + "%'").Tables[0].Rows.Count;
+            DataSet dataSet = new DataSet();
+            dataSet.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "KeyWords.xml"));
+            return dataSet.Tables[0].Rows.Cast<DataRow>().Count(row => row["keyWord"].ToString().Contains(text));
         }
 
         private static void Query(MainForm form)
@@ -43,7 +47,7 @@ namespace KeyWord.Tests
                 Assert.Equal(4, list.Columns.Count);
                 Assert.Equal(8, list.Items.Count);
                 Assert.Equal(stored + 8, Stored("连衣裙"));
-                Assert.NotEqual(0, Stored("连衣裙 Lady''s 长款"));
+                Assert.NotEqual(0, Stored("连衣裙 Lady's 长款"));
                 ListViewItem lady = list.Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == "连衣裙 Lady's 长款");
                 Assert.Equal("12345", lady.SubItems[2].Text);
                 Assert.StartsWith("新款连衣裙", lady.SubItems[3].Text);
@@ -62,9 +66,10 @@ namespace KeyWord.Tests
             OnUiThread(() =>
             {
                 MainForm form = new MainForm();
-                SqlHelper.execnonsql("insert into KeyWords(keyWord,times) values('zqa a000000001 a000000002 a000000003 a000000004',1)");
-                SqlHelper.execnonsql("insert into KeyWords(keyWord,times) values('zqa b000000001 b000000002 b000000003',9)");
-                SqlHelper.execnonsql("insert into KeyWords(keyWord,times) values('zqb x1 y2 x1',5)");
+                BaseClass.KeyWordTable["1"] = "zqa a000000001 a000000002 a000000003 a000000004";
+                BaseClass.KeyWordTable["9"] = "zqa b000000001 b000000002 b000000003";
+                BaseClass.KeyWordTable["5"] = "zqb x1 y2 x1";
+                form.PutData();
 
                 Assert.Equal("<zqab000000001b000000002b000000003a000000001a000000002a000000003>", Call(form, "MakeName", "<", ">", "zqa"));
                 Assert.Equal("<zqbx1y2>", Call(form, "MakeName", "<", ">", "zqb x1"));
