@@ -88,6 +88,7 @@ namespace KeyWord.Tests
         public static ListView ListOf(MainForm form, params string[] rows)
         {
             ListView list = Get<ListView>(form, "listKeyWord");
+            // Mono sorts a list only once its handle exists.
             IntPtr handle = list.Handle;
             Call(form, "InitListView");
             foreach (string row in rows)

@@ -34,6 +34,7 @@ namespace KeyWord.Tests
             {
                 StartStandIns();
                 MainForm form = Limited(3);
+                // The worker hands its rows over with form.Invoke, which needs the handle.
                 IntPtr handle = form.Handle;
                 Get<TextBox>(form, "txtKeyWord").Text = "连衣裙";
                 Get<TextBox>(form, "txtBegin").Text = "新款";
