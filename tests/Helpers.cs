@@ -16,7 +16,7 @@ namespace KeyWord.Tests
 {
     static class Helpers
     {
-        public static readonly string StubsDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs");
+        private static readonly string StubsDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs");
 
         private static bool serving;
 

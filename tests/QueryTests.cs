@@ -24,7 +24,6 @@ namespace KeyWord.Tests
             Call(form, "button1_Click", null, EventArgs.Empty);
             Thread worker = Get<Thread>(form, "thread_get");
             while (worker.IsAlive) Application.DoEvents();
-            Application.DoEvents();
         }
 
         [Fact]
