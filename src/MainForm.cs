@@ -294,15 +294,14 @@ namespace KeyWord
                 decimal dc,salary,s;
                 DateTime dd, rightTime;
 
-                // Only x is tested for being numeric or a date. y is then parsed with the same
-                // parser.
-                bool isNum = decimal.TryParse(((System.Windows.Forms.ListViewItem)x).SubItems[col].Text, out dc);
-                bool isTime = DateTime.TryParse(((System.Windows.Forms.ListViewItem)x).SubItems[col].Text, out dd);
+                // Both x and y must be numeric, or both dates, to be compared as such.
+                bool isNum = decimal.TryParse(((System.Windows.Forms.ListViewItem)x).SubItems[col].Text, out dc) && decimal.TryParse(((System.Windows.Forms.ListViewItem)y).SubItems[col].Text, out s);
+                bool isTime = DateTime.TryParse(((System.Windows.Forms.ListViewItem)x).SubItems[col].Text, out dd) && DateTime.TryParse(((System.Windows.Forms.ListViewItem)y).SubItems[col].Text, out rightTime);
 
                 if (isNum && order != SortOrder.Descending)
                 {
-                    dc = (decimal)Int32.Parse(((System.Windows.Forms.ListViewItem)x).SubItems[col].Text);
-                    salary = (decimal)Int32.Parse(((System.Windows.Forms.ListViewItem)y).SubItems[col].Text);
+                    dc = decimal.Parse(((System.Windows.Forms.ListViewItem)x).SubItems[col].Text);
+                    salary = decimal.Parse(((System.Windows.Forms.ListViewItem)y).SubItems[col].Text);
 
                     if (salary > dc) returnval = -1;
                     else if (salary < dc) returnval = 1;
@@ -322,14 +321,14 @@ namespace KeyWord
                     }
                 }
 
-                // In descending order, numeric columns are compared again as Int32 and the sign is
+                // In descending order, numeric columns are compared again as decimals and the sign is
                 // then flipped.
                 if (order == SortOrder.Descending)
                 {
                     if (isNum)
                     {
-                        int aa = Int32.Parse(((System.Windows.Forms.ListViewItem)x).SubItems[col].Text);
-                        int bb = Int32.Parse(((System.Windows.Forms.ListViewItem)y).SubItems[col].Text);
+                        decimal aa = decimal.Parse(((System.Windows.Forms.ListViewItem)x).SubItems[col].Text);
+                        decimal bb = decimal.Parse(((System.Windows.Forms.ListViewItem)y).SubItems[col].Text);
                         if (aa > bb) returnval = 1;
                         else if (aa < bb) returnval = -1;
                         else returnval = 0;

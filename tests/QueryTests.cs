@@ -82,17 +82,17 @@ namespace KeyWord.Tests
             OnUiThread(() =>
             {
                 MainForm form = Limited(3);
-                ListView list = ListOf(form, "b,100", "ccc,9", "aa,25");
+                ListView list = ListOf(form, "b,100", "ccc,9", "aa,25", "520,2.5");
                 Func<int, string> column = i => string.Join(",", list.Items.Cast<ListViewItem>().Select(item => item.SubItems[i].Text));
                 Action<int> click = i => Call(form, "listKeyWord_ColumnClick", list, new ColumnClickEventArgs(i));
 
                 click(2);
-                Assert.Equal("9,25,100", column(2));
-                Assert.Equal("1,2,3", column(0));
+                Assert.Equal("2.5,9,25,100", column(2));
+                Assert.Equal("1,2,3,4", column(0));
                 click(2);
-                Assert.Equal("100,25,9", column(2));
+                Assert.Equal("100,25,9,2.5", column(2));
                 click(1);
-                Assert.Equal("aa,b,ccc", column(1));
+                Assert.Equal("520,aa,b,ccc", column(1));
             });
         }
 
