@@ -359,7 +359,7 @@ namespace KeyWord
                     saveFileDialog.Filter = " excel files(*.xls)|All files(*.*)";
                     if (DialogResult.OK == saveFileDialog.ShowDialog())
                     {
-                        string savePath = saveFileDialog.FileName;
+                        string savePath = saveFileDialog.FileName + "_易掌柜宝贝优化.xls";
                         if (File.Exists(savePath)) File.Delete(savePath);
 
                         Microsoft.Office.Interop.Excel.Application excel = new ApplicationClass();
@@ -380,15 +380,14 @@ namespace KeyWord
 
                         for (int i = 0; i <= listKeyWord.Items.Count - 1; i++)
                         {
-                            for (int j = 0; j <= listKeyWord.Columns.Count - 1; j++)
+                            for (int j = 0; j <= listKeyWord.Columns.Count - 1 && j < listKeyWord.Items[i].SubItems.Count; j++)
                             {
                                 excel.Cells[i + 2, j + 1] = listKeyWord.Items[i].SubItems[j].Text;
                             }
                         }
 
-                        // The workbook is saved under the chosen name plus a suffix. The
-                        // File.Delete above checks only the bare chosen path.
-                        excelWB.SaveCopyAs(savePath + "_易掌柜宝贝优化.xls");
+                        // The workbook is saved under the chosen name plus a suffix.
+                        excelWB.SaveCopyAs(savePath);
                     }
                 }
 
@@ -397,7 +396,7 @@ namespace KeyWord
                     saveFileDialog.Filter = " excel files(*.csv)|All files(*.*)";
                     if (DialogResult.OK == saveFileDialog.ShowDialog())
                     {
-                        string savePath = saveFileDialog.FileName;
+                        string savePath = saveFileDialog.FileName + "_易掌柜宝贝优化.csv";
                         if (File.Exists(savePath)) File.Delete(savePath);
 
                         List<string[]> strList = new List<string[]>();
@@ -405,11 +404,11 @@ namespace KeyWord
                         for (int i = 0; i <= listKeyWord.Items.Count - 1; i++)
                         {
                             // SubItems[3] exists only when the auto-name column was present at
-                            // query time.
-                            strList.Add(listKeyWord.Items[i].SubItems[3].Text.Split(','));
+                            // query time. Rows without it have no name and are left out.
+                            if (listKeyWord.Items[i].SubItems.Count > 3)
+                                strList.Add(listKeyWord.Items[i].SubItems[3].Text.Split(','));
                         }
 
-                        savePath += "_易掌柜宝贝优化.csv";
                         CSVFile.WriteCSV(savePath, strList);
                     }
                 }
@@ -430,7 +429,7 @@ namespace KeyWord
 
                         for (int i = 0; i <= listKeyWord.Items.Count - 1; i++)
                         {
-                            for (int j = 0; j <= listKeyWord.Columns.Count - 1; j++)
+                            for (int j = 0; j <= listKeyWord.Columns.Count - 1 && j < listKeyWord.Items[i].SubItems.Count; j++)
                             {
                                 sw.Write(listKeyWord.Items[i].SubItems[j].Text);
                                 sw.Write(seg); 

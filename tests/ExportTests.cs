@@ -21,6 +21,8 @@ namespace KeyWord.Tests
                     ComboBox box = control as ComboBox;
                     if (box != null && box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = path;
                 }
+                // A chosen file that exists is overwritten on the prompt's OK.
+                if (File.Exists(path)) WhenShown<Form>(prompt => prompt.DialogResult = DialogResult.OK);
                 ((Button)dialog.AcceptButton).PerformClick();
             });
             Call(form, "btnExport_Click", null, EventArgs.Empty);
@@ -34,15 +36,18 @@ namespace KeyWord.Tests
                 string path = Path.Combine(Path.GetTempPath(), "keyword-export-" + Guid.NewGuid().ToString("N"));
                 MainForm form = Limited(3);
                 Get<CheckBox>(form, "chkAutoName").Checked = true;
-                ListOf(form, "连衣裙 夏,125030,新款连衣裙夏包邮", "蕾丝 连衣裙,8765,新款蕾丝连衣裙包邮");
+                // The last row was queried with auto naming off, so it has no name.
+                ListOf(form, "连衣裙 夏,125030,新款连衣裙夏包邮", "蕾丝 连衣裙,8765,新款蕾丝连衣裙包邮", "连衣裙 雪纺,98211");
+                File.WriteAllText(path, "kept");
 
                 Export(form, "radioXls", path);
-                Assert.Equal(new string[] { "ID\t关键字\t竞争度\t自动命名", "1\t连衣裙 夏\t125030\t新款连衣裙夏包邮", "2\t蕾丝 连衣裙\t8765\t新款蕾丝连衣裙包邮" }, File.ReadAllLines(path + "_易掌柜宝贝优化.xls"));
+                Assert.Equal(new string[] { "ID\t关键字\t竞争度\t自动命名", "1\t连衣裙 夏\t125030\t新款连衣裙夏包邮", "2\t蕾丝 连衣裙\t8765\t新款蕾丝连衣裙包邮", "3\t连衣裙 雪纺\t98211" }, File.ReadAllLines(path + "_易掌柜宝贝优化.xls"));
                 Export(form, "radioCsv", path);
                 Assert.Equal(new string[] { "宝贝名称", "新款连衣裙夏包邮", "新款蕾丝连衣裙包邮" }, File.ReadAllLines(path + "_易掌柜宝贝优化.csv"));
                 Export(form, "radioText", path);
                 string seg = "         ";
-                Assert.Equal("1" + seg + "连衣裙 夏" + seg + "125030" + seg + "新款连衣裙夏包邮" + seg + "\r\n2" + seg + "蕾丝 连衣裙" + seg + "8765" + seg + "新款蕾丝连衣裙包邮" + seg + "\r\n", File.ReadAllText(path + ".txt", Encoding.Unicode));
+                Assert.Equal("1" + seg + "连衣裙 夏" + seg + "125030" + seg + "新款连衣裙夏包邮" + seg + "\r\n2" + seg + "蕾丝 连衣裙" + seg + "8765" + seg + "新款蕾丝连衣裙包邮" + seg + "\r\n3" + seg + "连衣裙 雪纺" + seg + "98211" + seg + "\r\n", File.ReadAllText(path + ".txt", Encoding.Unicode));
+                Assert.Equal("kept", File.ReadAllText(path));
             });
         }
 

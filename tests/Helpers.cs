@@ -98,21 +98,22 @@ namespace KeyWord.Tests
             return list;
         }
 
-        // Runs answer on the first open form of type T while a modal dialog waits.
+        // Runs answer on the last shown open form of type T while a modal dialog waits.
         public static void WhenShown<T>(Action<T> answer) where T : Form
         {
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {
+                T shown = null;
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open is T && open.Visible)
-                    {
-                        timer.Stop();
-                        answer((T)open);
-                        return;
-                    }
+                    if (open is T && open.Visible) shown = (T)open;
+                }
+                if (shown != null)
+                {
+                    timer.Stop();
+                    answer(shown);
                 }
             };
             timer.Start();
