@@ -240,9 +240,9 @@ namespace KeyWord
                     #endregion
                 }
             }
-            if (!title.Contains(e))
+            if (!string.IsNullOrEmpty(e) && title.Contains(e))
             {
-                title.Replace(e, "");
+                title = title.Replace(e, "");
             }
             title += e;
             return title;
@@ -523,7 +523,7 @@ namespace KeyWord
             }
             catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message);
             }
        
         }
@@ -547,6 +547,7 @@ namespace KeyWord
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -566,6 +567,7 @@ namespace KeyWord
                     }
                     catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                 }
                 else
