@@ -146,7 +146,6 @@ namespace KeyWord
             {
                 // KeyWordTable maps competition (Key) to keyword (Value). The loop body runs at
                 // most once and the table is cleared after all rows are shown and stored.
-                int i = BaseClass.KeyWordTable.Count;
                 if (BaseClass.KeyWordTable.Count <= 0) break;
                 foreach (DictionaryEntry de in BaseClass.KeyWordTable)  
                 {
@@ -250,7 +249,6 @@ namespace KeyWord
 
         private void listKeyWord_ColumnClick(object sender, ColumnClickEventArgs e)
         {
-            int column = e.Column;
             ListView list = (ListView)sender;
             if (list.Sorting == SortOrder.Ascending)
                 list.Sorting = SortOrder.Descending;
