@@ -35,7 +35,7 @@ namespace KeyWord
             }
             catch (WebException ex)
             {
-                // Neither OK nor Cancel, so Form1_Load shows the dialog again.
+                // Neither OK nor Cancel, so MainForm_Load shows the dialog again.
                 MessageBox.Show("无法连接服务器:" + ex.Message);
                 this.DialogResult = DialogResult.Retry;
             }

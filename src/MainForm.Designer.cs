@@ -40,7 +40,7 @@ namespace KeyWord
             this.chkClean = new System.Windows.Forms.CheckBox();
             this.la = new System.Windows.Forms.Label();
             this.txtKeyWord = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnQuery = new System.Windows.Forms.Button();
             this.listKeyWord = new System.Windows.Forms.ListView();
             this.webBrowser1 = new System.Windows.Forms.WebBrowser();
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
@@ -75,7 +75,7 @@ namespace KeyWord
             this.splitContainer1.Panel1.Controls.Add(this.chkClean);
             this.splitContainer1.Panel1.Controls.Add(this.la);
             this.splitContainer1.Panel1.Controls.Add(this.txtKeyWord);
-            this.splitContainer1.Panel1.Controls.Add(this.button1);
+            this.splitContainer1.Panel1.Controls.Add(this.btnQuery);
             // 
             // splitContainer1.Panel2
             // 
@@ -296,15 +296,15 @@ namespace KeyWord
             this.txtKeyWord.Size = new System.Drawing.Size(100, 21);
             this.txtKeyWord.TabIndex = 1;
             // 
-            // button1
+            // btnQuery
             // 
-            this.button1.Location = new System.Drawing.Point(201, 9);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "查询";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnQuery.Location = new System.Drawing.Point(201, 9);
+            this.btnQuery.Name = "btnQuery";
+            this.btnQuery.Size = new System.Drawing.Size(75, 23);
+            this.btnQuery.TabIndex = 4;
+            this.btnQuery.Text = "查询";
+            this.btnQuery.UseVisualStyleBackColor = true;
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // listKeyWord
             // 
@@ -352,7 +352,7 @@ namespace KeyWord
             this.MaximizeBox = false;
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.SizeChanged += new System.EventHandler(this.MainForm_SizeChanged);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
@@ -379,7 +379,7 @@ namespace KeyWord
         public System.Windows.Forms.CheckBox chkClean;
         private System.Windows.Forms.Label la;
         private System.Windows.Forms.TextBox txtKeyWord;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnQuery;
         private System.Windows.Forms.ListView listKeyWord;
         public System.Windows.Forms.WebBrowser webBrowser1;
         private System.Windows.Forms.SplitContainer splitContainer2;

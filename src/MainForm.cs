@@ -25,7 +25,7 @@ namespace KeyWord
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             this.Hide();
 
@@ -125,7 +125,7 @@ namespace KeyWord
             webBrowser1.Navigate(baseUrl + keyword);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnQuery_Click(object sender, EventArgs e)
         {
             InitListView();
 

@@ -21,7 +21,7 @@ namespace KeyWord.Tests
 
         private static void Query(MainForm form)
         {
-            Call(form, "button1_Click", null, EventArgs.Empty);
+            Call(form, "btnQuery_Click", null, EventArgs.Empty);
             Thread worker = Get<Thread>(form, "thread_get");
             while (worker.IsAlive) Application.DoEvents();
         }
